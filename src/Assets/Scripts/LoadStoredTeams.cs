@@ -20,7 +20,7 @@ public class LoadStoredTeams : MonoBehaviour
         Color color1 = PlayerPrefsX.GetColor("Colour1");
         Color color2 = PlayerPrefsX.GetColor("Colour2");
         Debug.Log("Colours " + color1 + " " + color2);
-        Background1.GetComponent<Renderer>().material.SetColor("_Color", Color.green);
-        Background2.GetComponent<Renderer>().material.SetColor("_Color", Color.white);
+        Background1.GetComponent<Renderer>().material.SetColor("_Color", color1);
+        Background2.GetComponent<Renderer>().material.SetColor("_Color", color2);
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class TimerAndTeamsAndBackground : MonoBehaviour
 {
     public float timeLeft = 240.0f;
-    private static bool IsTimerActive;
+    private bool IsTimerActive;
     private float minutes;
     public float seconds;
     public Text OnScreenTimer;
