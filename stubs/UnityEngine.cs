@@ -20,7 +20,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 
-        public Component GetComponent(Type type) { return components.Find(type.IsInstanceOfType); }
+        public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
     }
 
     public class Component
@@ -52,10 +52,10 @@ namespace UnityEngine
 
         public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
-        public static Color red { get { return new Color(1f, 0f, 0f); } }
-        public static Color white { get { return new Color(1f, 1f, 1f); } }
+        public static Color red => new Color(1f, 0f, 0f);
+        public static Color white => new Color(1f, 1f, 1f);
 
-        public override string ToString() { return $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})"; }
+        public override string ToString() => $"RGBA({r}, {g}, {b}, {a})";
     }
 
     // The clips and sprites are blank placeholders: a name and nothing else
@@ -67,14 +67,14 @@ namespace UnityEngine
     {
         public AudioClip clip;
 
-        public void Play() { Console.WriteLine("plays " + clip.name); }
+        public void Play() => Console.WriteLine("plays " + clip.name);
     }
 
     public static class PlayerPrefs
     {
         private static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
 
-        public static string GetString(string key) { return strings.TryGetValue(key, out string value) ? value : ""; }
+        public static string GetString(string key) => strings.TryGetValue(key, out string value) ? value : "";
 
         public static void SetString(string key, string value) { strings[key] = value; }
     }
@@ -86,7 +86,7 @@ namespace UnityEngine
         // Set by the host while the user holds the back key
         public static bool escapeHeld;
 
-        public static bool GetKey(KeyCode key) { return key == KeyCode.Escape && escapeHeld; }
+        public static bool GetKey(KeyCode key) => key == KeyCode.Escape && escapeHeld;
     }
 
     public static class Time { public static float deltaTime; }
@@ -95,9 +95,9 @@ namespace UnityEngine
 
     public static class Screen { public static ScreenOrientation orientation; }
 
-    public static class Mathf { public static float Floor(float f) { return MathF.Floor(f); } }
+    public static class Mathf { public static float Floor(float f) => MathF.Floor(f); }
 
-    public static class Debug { public static void Log(object message) { Console.WriteLine(message); } }
+    public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 }
 
 namespace UnityEngine.UI
@@ -112,7 +112,7 @@ namespace UnityEngine.UI
     public class InputField : Component
     {
         public Text textComponent;
-        public string text { get { return textComponent.text; } set { textComponent.text = value; } }
+        public string text { get => textComponent.text; set => textComponent.text = value; }
     }
 
     public class Button : Component { }
@@ -127,6 +127,6 @@ namespace UnityEngine.SceneManagement
         // Set by the host, which loads the scene of that index
         public static Action<int> sceneLoader;
 
-        public static void LoadScene(int sceneBuildIndex) { sceneLoader(sceneBuildIndex); }
+        public static void LoadScene(int sceneBuildIndex) => sceneLoader(sceneBuildIndex);
     }
 }
