@@ -18,7 +18,7 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
+        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
         public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
     }
@@ -27,7 +27,7 @@ namespace UnityEngine
     {
         public GameObject gameObject;
 
-        public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
+        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
     public class MonoBehaviour : Component { }
