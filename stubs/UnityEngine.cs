@@ -18,9 +18,7 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
-
-        public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+        public T GetComponent<T>() where T : Component => (T)components.Find(component => component is T);
     }
 
     public class Component

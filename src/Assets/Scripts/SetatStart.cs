@@ -27,7 +27,7 @@ public class SetatStart : MonoBehaviour
             SwitchObject1 = Colour1;
         else
             SwitchObject1 = Colour2;
-        ((ColorPickerTester)SwitchObject1.GetComponent(typeof(ColorPickerTester))).AssignColor(color);
+        SwitchObject1.GetComponent<ColorPickerTester>().AssignColor(color);
     }
 
     private void SetName(int teamNumber)
