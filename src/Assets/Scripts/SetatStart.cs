@@ -13,7 +13,7 @@ public class SetatStart : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        SetTeamColour(1); ;
+        SetTeamColour(1);
         SetName(1);
         SetTeamColour(2);
         SetName(2);
