@@ -5,10 +5,10 @@ public class SetatStart : MonoBehaviour
 {
     public GameObject Colour1;
     public GameObject Colour2;
-    private GameObject SwitchObject1;
+    private GameObject ColourSwatch;
     public InputField Team1;
     public InputField Team2;
-    private InputField SwitchObject2;
+    private InputField NameField;
 
     // Start is called before the first frame update
     void Start()
@@ -24,18 +24,18 @@ public class SetatStart : MonoBehaviour
         Color color = PlayerPrefsX.GetColor("Colour" + teamNumber);
 
         if (teamNumber == 1)
-            SwitchObject1 = Colour1;
+            ColourSwatch = Colour1;
         else
-            SwitchObject1 = Colour2;
-        SwitchObject1.GetComponent<ColorPickerTester>().AssignColor(color);
+            ColourSwatch = Colour2;
+        ColourSwatch.GetComponent<ColorPickerTester>().AssignColor(color);
     }
 
     private void SetName(int teamNumber)
     {
         if (teamNumber == 1)
-            SwitchObject2 = Team1;
+            NameField = Team1;
         else
-            SwitchObject2 = Team2;
-        SwitchObject2.text = PlayerPrefs.GetString("Team" + teamNumber);
+            NameField = Team2;
+        NameField.text = PlayerPrefs.GetString("Team" + teamNumber);
     }
 }
