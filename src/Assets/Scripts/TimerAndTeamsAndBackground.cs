@@ -25,7 +25,7 @@ public class TimerAndTeamsAndBackground : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float CurrentSeconds = seconds;
+        float previousSeconds = seconds;
         if (timeLeft <= 0.1f)
         {
             //Pause the timer if it hits 0
@@ -47,7 +47,7 @@ public class TimerAndTeamsAndBackground : MonoBehaviour
                 if (minutes == 0)
                 {
                     OnScreenTimer.color = Color.red;
-                    if (CurrentSeconds > seconds)
+                    if (previousSeconds > seconds)
                     {
                         if (seconds == 0)
                             Beep2();
@@ -63,7 +63,7 @@ public class TimerAndTeamsAndBackground : MonoBehaviour
                 if (minutes == 0)
                 {
                     OnScreenTimer.color = Color.red;
-                    if (CurrentSeconds > seconds)
+                    if (previousSeconds > seconds)
                     {
                         Beep();
                     }
